@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+namespace EvnoVel
+{
+    static class Program
+    {
+        /// <summary>
+        /// Point d'entrée principal de l'application
+        /// </summary>
+        [STAThread]
+        static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                Application.Run(new Form1());
+            }
+            else
+            {
+                // Paths longer than 256 characters are refused before any file is touched.
+                if (args[0].Length > 256)
+                {
+                    MessageBox.Show("Votre chemin dépasse le nombre de caractères autorisés (256 caractères)");
+                }
+                else
+                {
+                    PRIVIVANConvert PRIVIVAN = new PRIVIVANConvert();
+                    // A folder path converts every file in it; any other path is treated as a
+                    // single file.
+                    if (Directory.Exists(args[0]))
+                    {
+                        try
+                        {
+                            PRIVIVAN.ConvertirDossier(args[0]);
+                        }
+                        catch
+                        {
+                            MessageBox.Show("Chemin invalide", "Erreur");
+                        }
+
+                    }
+                    else
+                    {
+                        try
+                        {
+                            PRIVIVAN.ConvertirFichier(args[0]);
+                            MessageBox.Show("Conversion réussite.", "Succès");
+                        }
+                        catch
+                        {
+                            MessageBox.Show("Chemin invalide", "Erreur");
+                        }
+
+
+                    }
+
+                }
+                Application.Exit();
+            }
+            // Always returns 0, whether conversion succeeded or failed.
+            return 0;
+        }
+    }
+}
