@@ -26,7 +26,7 @@ namespace EvnoVel.Tests
         }
 
         [Fact]
-        public void Un_chemin_invalide_ou_trop_cheminLongest_refuse()
+        public void Un_chemin_invalide_ou_trop_long_est_refuse()
         {
             string dossier = Outils.Dossier();
             string profond = Path.Combine(dossier, new string('d', 120), new string('e', 120));
