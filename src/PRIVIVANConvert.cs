@@ -19,7 +19,8 @@ namespace EvnoVel
         /// Méthode permettant de convertir un fichier en Ascii
         /// </summary>
         /// <param name="spath">Le chemin du fichier à convertir.</param>
-        public void ConvertirFichier(string spath)
+        /// <returns>Vrai si le fichier a été converti, faux s'il avait déjà une sauvegarde.</returns>
+        public bool ConvertirFichier(string spath)
         {
             String Tmp;
             String Line;
@@ -40,8 +41,11 @@ namespace EvnoVel
             // Deleting a backup makes the next run convert that file again.
             if (File.Exists(sNomFichierSauvegarde))
             {
-                return;
+                return false;
             }
+            // Un fichier verrouillé ou en lecture seule est refusé avant la sauvegarde, sans être
+            // tronqué : sinon la sauvegarde resterait et il ne serait jamais converti.
+            new FileStream(spath, FileMode.Open, FileAccess.Write).Close();
             File.Copy(spath, sNomFichierSauvegarde, true);
             // The original is overwritten in place; only the backup under Sauvegarde is read from
             // here on, so the copy above must finish before this writer truncates the file. The
@@ -322,6 +326,7 @@ namespace EvnoVel
             }
             sr.Close();
             sw.Close();
+            return true;
         }
         /// <summary>
         /// Methode permettant de convertir les fichiers en Ascii du dossier passé en paramêtre.
@@ -334,11 +339,11 @@ namespace EvnoVel
             String[] files = Directory.GetFiles(spath);
             foreach (string f in files)
             {
-                ConvertirFichier(f);
-                count++;
+                if (ConvertirFichier(f))
+                    count++;
             }
-            // Count is every file handed to ConvertirFichier, including ones skipped because a
-            // backup already exists.
+            // Count is every file that ConvertirFichier rewrote; ones skipped because a backup
+            // already exists are not counted.
             if (count > 1)
                 MessageBox.Show(count + " fichiers ont été modifiés.", "Succès");
             else if (count == 1)
@@ -362,8 +367,8 @@ namespace EvnoVel
                 // The comparison is case-sensitive, so ".TXT" does not match ".txt".
                 if (Path.GetExtension(f) == extension)
                 {
-                    ConvertirFichier(f);
-                    count++;
+                    if (ConvertirFichier(f))
+                        count++;
                 }
             }
             if (count > 1)

@@ -11,6 +11,7 @@ namespace EvnoVel
         [STAThread]
         static int Main(string[] args)
         {
+            int code = 0;
             if (args.Length == 0)
             {
                 Application.EnableVisualStyles();
@@ -36,9 +37,10 @@ namespace EvnoVel
                         {
                             PRIVIVAN.ConvertirDossier(args[0]);
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("Chemin invalide", "Erreur");
+                            MessageBox.Show(ex.Message, "Erreur");
+                            code = 1;
                         }
 
                     }
@@ -49,9 +51,10 @@ namespace EvnoVel
                             PRIVIVAN.ConvertirFichier(args[0]);
                             MessageBox.Show("Conversion réussite.", "Succès");
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("Chemin invalide", "Erreur");
+                            MessageBox.Show(ex.Message, "Erreur");
+                            code = 1;
                         }
 
 
@@ -60,8 +63,8 @@ namespace EvnoVel
                 }
                 Application.Exit();
             }
-            // Always returns 0, whether conversion succeeded or failed.
-            return 0;
+            // Returns 1 when the conversion failed, else 0.
+            return code;
         }
     }
 }
