@@ -299,7 +299,7 @@ namespace EvnoVel
                             // Any other character above '~' (127 and up, including unlisted ones
                             // such as 129 or 240) is dropped, so a line can come out shorter than
                             // it went in.
-                            if ((int)c <= '~')
+                            if (c <= '~')
                             {
                                 Tmp += c; //rien ne se passe, et on rajoute le caractère
                             }
