@@ -20,14 +20,14 @@ namespace EvnoVel
             this.btConvertir = new System.Windows.Forms.Button();
             this.rbDossier = new System.Windows.Forms.RadioButton();
             this.rbFichier = new System.Windows.Forms.RadioButton();
-            this.pnExtension = new System.Windows.Forms.Panel();
+            this.pnDossierFichier = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.lbChemin = new System.Windows.Forms.Label();
             this.btQuitter = new System.Windows.Forms.Button();
             this.chbExtension = new System.Windows.Forms.CheckBox();
             this.tbExtension = new System.Windows.Forms.TextBox();
             this.lbPointExten = new System.Windows.Forms.Label();
-            this.pnExtension.SuspendLayout();
+            this.pnDossierFichier.SuspendLayout();
             this.SuspendLayout();
             // 
             // btRecherche
@@ -75,15 +75,15 @@ namespace EvnoVel
             this.rbFichier.Text = "Fichier";
             this.rbFichier.UseVisualStyleBackColor = true;
             // 
-            // pnExtension
+            // pnDossierFichier
             // 
-            this.pnExtension.BackColor = System.Drawing.Color.Transparent;
-            this.pnExtension.Controls.Add(this.rbFichier);
-            this.pnExtension.Controls.Add(this.rbDossier);
-            this.pnExtension.Location = new System.Drawing.Point(69, 12);
-            this.pnExtension.Name = "pnExtension";
-            this.pnExtension.Size = new System.Drawing.Size(315, 42);
-            this.pnExtension.TabIndex = 5;
+            this.pnDossierFichier.BackColor = System.Drawing.Color.Transparent;
+            this.pnDossierFichier.Controls.Add(this.rbFichier);
+            this.pnDossierFichier.Controls.Add(this.rbDossier);
+            this.pnDossierFichier.Location = new System.Drawing.Point(69, 12);
+            this.pnDossierFichier.Name = "pnDossierFichier";
+            this.pnDossierFichier.Size = new System.Drawing.Size(315, 42);
+            this.pnDossierFichier.TabIndex = 5;
             // 
             // label1
             // 
@@ -160,7 +160,7 @@ namespace EvnoVel
             this.Controls.Add(this.btQuitter);
             this.Controls.Add(this.lbChemin);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.pnExtension);
+            this.Controls.Add(this.pnDossierFichier);
             this.Controls.Add(this.btConvertir);
             this.Controls.Add(this.btRecherche);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -168,8 +168,8 @@ namespace EvnoVel
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Convertion fichier";
-            this.pnExtension.ResumeLayout(false);
-            this.pnExtension.PerformLayout();
+            this.pnDossierFichier.ResumeLayout(false);
+            this.pnDossierFichier.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -179,7 +179,7 @@ namespace EvnoVel
         private System.Windows.Forms.Button btConvertir;
         private System.Windows.Forms.RadioButton rbDossier;
         private System.Windows.Forms.RadioButton rbFichier;
-        private System.Windows.Forms.Panel pnExtension;
+        private System.Windows.Forms.Panel pnDossierFichier;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbChemin;
         private System.Windows.Forms.Button btQuitter;
